@@ -1,0 +1,152 @@
+// Stand-in for ComponentOne's C1TrueDBGrid and C1TrueDBDropdown (not served by any registry):
+// only the members the project calls. The grid is a WinForms DataGridView on the bound table; a column
+// with a drop-down edits through the drop-down's list (value stored, display text shown).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace C1.Win.C1TrueDBGrid
+{
+    public enum RowSizingEnum { None, AllRows, IndividualRows }
+    public enum VisualStyle { Custom, System, Office2007Blue }
+    public enum LineStyleEnum { None, Single, Double, Raised, Inset }
+    public enum CellTipEnum { NoCellTips, Anchored, Floating }
+    public enum MarqueeEnum { DottedCellBorder, SolidCellBorder, HighlightCell, HighlightRow, FloatingEditor }
+    public enum TabActionEnum { ControlNavigation, ColumnNavigation, GridNavigation }
+
+    public class Style { }
+
+    public class GridLines
+    {
+        public Color Color { get; set; }
+        public LineStyleEnum Style { get; set; }
+    }
+
+    public class PrintPreviewInfo
+    {
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public int ZoomFactor { get; set; }
+    }
+
+    public class PrintInfo
+    {
+        public System.Drawing.Printing.PageSettings PageSettings { get; set; }
+    }
+
+    public class C1DataColumn
+    {
+        public string DataField { get; set; }
+        public C1TrueDBDropdown DropDown { get; set; }
+    }
+
+    public class C1DataColumnCollection
+    {
+        private readonly Dictionary<string, C1DataColumn> columns = new Dictionary<string, C1DataColumn>(StringComparer.OrdinalIgnoreCase);
+
+        public C1DataColumn this[string Name]
+        {
+            get
+            {
+                if (!columns.ContainsKey(Name))
+                    columns[Name] = new C1DataColumn { DataField = Name };
+                return columns[Name];
+            }
+        }
+    }
+
+    public class C1TrueDBDropdown : Control, ISupportInitialize
+    {
+        public object DataSource { get; set; }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+        public bool ValueTranslate { get; set; }
+        public bool AllowColMove { get; set; }
+        public bool AllowColSelect { get; set; }
+        public RowSizingEnum AllowRowSizing { get; set; }
+        public bool AlternatingRows { get; set; }
+        public int CaptionHeight { get; set; }
+        public Style CaptionStyle { get; set; }
+        public int ColumnCaptionHeight { get; set; }
+        public int ColumnFooterHeight { get; set; }
+        public Style EvenRowStyle { get; set; }
+        public bool FetchRowStyles { get; set; }
+        public Style FooterStyle { get; set; }
+        public Style HeadingStyle { get; set; }
+        public Style HighLightRowStyle { get; set; }
+        public List<Image> Images { get; } = new List<Image>();
+        public bool LimitToList { get; set; }
+        public Style OddRowStyle { get; set; }
+        public string PropBag { get; set; }
+        public Style RecordSelectorStyle { get; set; }
+        public GridLines RowDivider { get; } = new GridLines();
+        public int RowHeight { get; set; }
+        public Color RowSubDividerColor { get; set; }
+        public bool ScrollTips { get; set; }
+        public Style Style { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class C1TrueDBGrid : DataGridView
+    {
+        public C1TrueDBGrid()
+        {
+            AutoGenerateColumns = false;
+        }
+
+        public new C1DataColumnCollection Columns { get; } = new C1DataColumnCollection();
+        public bool AllowAddNew { get { return AllowUserToAddRows; } set { AllowUserToAddRows = value; } }
+        public bool AllowDelete { get { return AllowUserToDeleteRows; } set { AllowUserToDeleteRows = value; } }
+        public int RowHeight { get { return RowTemplate.Height; } set { RowTemplate.Height = value; } }
+        public bool AllowFilter { get; set; }
+        public bool AllowSort { get; set; }
+        public int CaptionHeight { get; set; }
+        public CellTipEnum CellTips { get; set; }
+        public int CellTipsDelay { get; set; }
+        public bool ColumnFooters { get; set; }
+        public bool ExtendRightColumn { get; set; }
+        public bool FetchRowStyles { get; set; }
+        public List<Image> Images { get; } = new List<Image>();
+        public MarqueeEnum MarqueeStyle { get; set; }
+        public PrintPreviewInfo PreviewInfo { get; } = new PrintPreviewInfo();
+        public PrintInfo PrintInfo { get; } = new PrintInfo();
+        public string PropBag { get; set; }
+        public TabActionEnum TabAction { get; set; }
+        public bool WrapCellPointer { get; set; }
+
+        public void SetDataBinding(object DataSource, string DataMember, bool HoldFields)
+        {
+            DataTable table = ((DataSet)DataSource).Tables[DataMember];
+            base.DataSource = null;
+            base.Columns.Clear();
+            foreach (DataColumn dc in table.Columns)
+            {
+                C1TrueDBDropdown dd = Columns[dc.ColumnName].DropDown;
+                DataGridViewColumn col;
+                if (dd != null)
+                    col = new DataGridViewComboBoxColumn { DataSource = dd.DataSource, ValueMember = dd.ValueMember, DisplayMember = dd.ValueTranslate ? dd.DisplayMember : dd.ValueMember };
+                else if (dc.DataType == typeof(bool))
+                    col = new DataGridViewCheckBoxColumn();
+                else
+                    col = new DataGridViewTextBoxColumn();
+                col.Name = col.HeaderText = dc.ColumnName;
+                col.DataPropertyName = Columns[dc.ColumnName].DataField;
+                base.Columns.Add(col);
+            }
+            base.DataMember = DataMember;
+            base.DataSource = DataSource;
+        }
+
+        public void UpdateData()
+        {
+            EndEdit();
+            BindingContext[DataSource, DataMember].EndCurrentEdit();
+        }
+    }
+}
