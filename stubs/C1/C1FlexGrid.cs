@@ -66,7 +66,7 @@ namespace C1.Win.C1FlexGrid
         }
 
         public int Count { get; set; }
-        public int DefaultSize { get { return grid.RowTemplate.Height; } set { grid.RowTemplate.Height = value; } }
+        public int DefaultSize { get { return grid.RowTemplate.Height; } set { grid.RowTemplate.Height = Math.Max(value, grid.Font.Height + 5); } }
         public Row this[int Index] { get { return new Row(); } }
     }
 
@@ -133,8 +133,8 @@ namespace C1.Win.C1FlexGrid
 
         public void SetDataBinding(object DataSource, string DataMember)
         {
-            this.DataMember = DataMember;
             this.DataSource = DataSource;
+            this.DataMember = DataMember;
         }
 
         public void SetUserData(int Row, int Col, object Data)
