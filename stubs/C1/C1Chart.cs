@@ -206,8 +206,13 @@ namespace C1.Win.C1Chart
     public class ChartGroup
     {
         internal C1Chart Chart;
+        private Chart2DTypeEnum chartType = Chart2DTypeEnum.Bar;
 
-        public Chart2DTypeEnum ChartType { get; set; } = Chart2DTypeEnum.Bar;
+        public Chart2DTypeEnum ChartType
+        {
+            get { return chartType; }
+            set { chartType = value; Chart.Invalidate(); }
+        }
         public bool Use3D { get; set; }
         public bool Stacked { get; set; }
         public bool Is100Percent { get; set; }

@@ -4,7 +4,7 @@
 #include <string.h>
 
 #define MF_BYPOSITION 0x400
-#define MENUS 16
+#define MENUS 64
 #define ITEMS 64
 
 typedef struct { int id; int flags; char text[128]; } Item;

@@ -452,7 +452,8 @@ namespace Dashboard
                     string AHeader = GeneralClass.SwilConvert.ToString(drAstep[0]["ChHeader"]);
                     foreach (DataRow dr in drAstep)
                     {
-                        int ANextValueSeq = GeneralClass.SwilConvert.ToInt32(drAstep[0]["ChartID"]) - 1;
+                        AHeader = GeneralClass.SwilConvert.ToString(dr["ChHeader"]);
+                        int ANextValueSeq = GeneralClass.SwilConvert.ToInt32(dr["ChartID"]) - 1;
                         int ClickIdnex = 0, SeriesIdx = 0;
 
                         Charts[Index].ChartGroups[0].CoordToPointIndex(e.X, e.Y, PlotElementEnum.BarSum, 0, ref ClickIdnex, ref SeriesIdx);
@@ -465,9 +466,9 @@ namespace Dashboard
 
                             string ADataIndex = "";
                             string chartType = GeneralClass.SwilConvert.ToString(this.dsChartDef.Tables[0].Select("ChartID=" + (ANextValueSeq + 1), "ChSeriesID")[0]["ChType"]);
-                            SetDateForDepCtrl(dtRclick, ref ADataIndex, Charts[ANextValueSeq], AHeader, chartType);
+                            SetDateForDepCtrl(dtRclick, ref ADataIndex, chartType == "Grid" ? (object)Labels[ANextValueSeq] : Charts[ANextValueSeq], AHeader, chartType);
                             this.IsOnClick = true;
-                            AddDataToChart(IsOnClick, ANextValueSeq, Charts[ANextValueSeq], chartType);
+                            AddDataToChart(IsOnClick, ANextValueSeq, chartType == "Grid" ? (object)Labels[ANextValueSeq] : Charts[ANextValueSeq], chartType);
                         }
                     }
                 }
@@ -488,7 +489,8 @@ namespace Dashboard
                     string AHeader = SwilConvert.ToString(drAstep[0]["ChHeader"]);
                     foreach (DataRow dr in drAstep)
                     {
-                        int ANextValueSeq = SwilConvert.ToInt32(drAstep[0]["ChartID"]) - 1;
+                        AHeader = SwilConvert.ToString(dr["ChHeader"]);
+                        int ANextValueSeq = SwilConvert.ToInt32(dr["ChartID"]) - 1;
                         string TableName = "Table" + SwilConvert.ToString(SIndex);
                         if (dsReport.Tables.Contains(TableName))
                         {
@@ -498,9 +500,9 @@ namespace Dashboard
                             string chartType = SwilConvert.ToString(this.dsChartDef.Tables[0].Select("ChartID=" + (ANextValueSeq + 1), "ChSeriesID")[0]["ChType"]);
                             if (chartType == "Grid")
                             {
-                                SetDateForDepCtrl(dtRclick, ref ADataIndex, Grids[ANextValueSeq], AHeader, chartType);
+                                SetDateForDepCtrl(dtRclick, ref ADataIndex, Labels[ANextValueSeq], AHeader, chartType);
                                 this.IsOnClick = true;
-                                AddDataToChart(IsOnClick, ANextValueSeq, Grids[ANextValueSeq], chartType);
+                                AddDataToChart(IsOnClick, ANextValueSeq, Labels[ANextValueSeq], chartType);
                             }
                             else
                             {
@@ -766,6 +768,9 @@ namespace Dashboard
         private void AddDataToChart(bool IsOnClick, int i, object Ctrl, string ChartType)
         {
             drSeries = dsChartDef.Tables[0].Select("ChartID=" + (i + 1), "ChSeriesID");
+            this.i = i;
+            this.ChartType = ChartType;
+            if (ChartType == "Grid") { Grid = Grids[i]; label = Labels[i]; } else Chart = (C1Chart)Ctrl;
             int ValueSeq = GeneralClass.SwilConvert.ToInt32(drSeries[0]["ValueSeq"]);
             StepID = ValueSeq + 1;
             string Header = GeneralClass.SwilConvert.ToString(drSeries[0]["ChHeader"]);
@@ -1351,7 +1356,7 @@ namespace Dashboard
                             foreach (DataRow drtemp in dsChart.Tables[0].Rows)
                             {
                                 long AmountsIn = GetAmountsIn(SwilConvert.ToString(drSeries[0]["AmountIn"]));
-                                if (AmountsIn > 0 && SwilConvert.ToDecimal(drtemp[dc]) > 0)
+                                if (AmountsIn > 0 && dr == drSeries[0] && dsChart.Tables[0] == Chart.DataSource && SwilConvert.ToDecimal(drtemp[dc]) > 0)
                                 {
                                     drtemp[dc] = Math.Ceiling(SwilConvert.ToDecimal(drtemp[dc]) / AmountsIn);
                                 }

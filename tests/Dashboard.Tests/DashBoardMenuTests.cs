@@ -1,0 +1,199 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using C1.Win.C1Chart;
+using SwilControls;
+using SystemClass;
+using wsTrekkerWinServices;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    // Drill-down, the charts' and grids' menus and the system menu of dashboards.
+    public class DashBoardMenuTests : TestStore
+    {
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetSystemMenu(IntPtr hWnd, bool bRevert);
+
+        [DllImport("user32.dll")]
+        private static extern int GetMenuState(IntPtr hMenu, int uId, int uFlags);
+
+        private readonly wsDashBoard store = new wsDashBoard();
+        private DashBoard form;
+
+        public DashBoardMenuTests()
+        {
+            General.objSystemDef = new SystemDef { CurrFRDate = new DateTime(2026, 4, 1), CurrTODate = new DateTime(2027, 3, 31), DateFormat = "dd/MM/yyyy", UserID = 1 };
+        }
+
+        private void Open()
+        {
+            form = new DashBoard();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        private C1Chart Chart(int n) { return Part<C1Chart>(form, "chart" + n); }
+        private DataTable Table(int n) { return (DataTable)Chart(n).DataSource; }
+        private SwilFlexGrid Grid(int i) { return Part<SwilFlexGrid[]>(form, "Grids")[i]; }
+        private SwilLabel Label(int i) { return Part<SwilLabel[]>(form, "Labels")[i]; }
+        private static void Click(ToolStrip menu, string item) { Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item])); }
+        private static object[] Column(DataTable table, string column) { return table.Rows.Cast<DataRow>().Select(r => r[column]).ToArray(); }
+        private static object[] GridColumn(SwilFlexGrid grid, string column) { return Enumerable.Range(1, ((DataGridView)grid).Rows.Count).Select(r => grid[r, column]).ToArray(); }
+        private static object[] Labels(C1Chart chart) { return chart.ChartGroups[0].ChartData.SeriesList.Select(s => (object)s.Label).ToArray(); }
+
+        private static DataTable Query(long queryID, int stepID, DateTime from, DateTime to)
+        {
+            return new wsQueryDesigner().wsGetQuery(new[] { "@RptType", "@FromDate", "@ToDate", "@IsAnalysis" }, new object[] { "D", from, to, false }, 4, queryID, stepID, new DataSet()).Tables[0];
+        }
+
+        private static void AddSeries(DataTable series, long chartID, string type, string header, long valueSeq, long queryID, string x, string y)
+        {
+            DataRow dr = series.Rows.Add();
+            dr["ChartID"] = chartID;
+            dr["ChSeriesID"] = 1L;
+            dr["ChType"] = type;
+            dr["ChHeader"] = header;
+            dr["ValueSeq"] = valueSeq;
+            dr["ChQueryID"] = queryID;
+            dr["ChSeriesLabel"] = dr["ChSeriesXDataField"] = x;
+            dr["ChSeriesYDataField"] = y;
+        }
+
+        [Fact]
+        public void V4_DoubleClickingAChartPointFeedsEveryDependentChartAndGridThatPeriod()
+        {
+            Open();
+            Part<Button>(form, "btnMonthly").PerformClick();
+            C1Chart chart = Chart(1);
+            int x = Enumerable.Range(0, chart.Width).First(px =>
+            {
+                int point = -1, series = 0;
+                chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
+                return point == 1;
+            });
+            Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, x, chart.Height / 2, 0));
+
+            DateTime may = new DateTime(2026, 5, 1);
+            Assert.Equal("Party-wise Sales for May", Chart(2).Header.Text);
+            Assert.Equal(Column(Query(1, 2, may, may.AddMonths(1).AddDays(-1)), "Party"), Labels(Chart(2)));
+            Assert.Equal("Item-wise Sales for May", Label(2).Text);
+            Assert.Equal(Column(Query(2, 2, may, may.AddMonths(1).AddDays(-1)), "Item"), GridColumn(Grid(2), "Item"));
+            Assert.Equal("Monthly Sales 2026-2027", Chart(1).Header.Text);
+        }
+
+        [Fact]
+        public void V5_DoubleClickingAGridRowFeedsEveryDependentChartAndGridThatPeriod()
+        {
+            DataSet ds = store.wsGetDashBoard(0);
+            ds.Tables[0].Rows.Add(0L, "Grid Drill", true, 1L);
+            AddSeries(ds.Tables[1], 1, "Grid", "@Value1 Sales", 0, 1, null, null);
+            AddSeries(ds.Tables[1], 2, "Column", "Parties on @Value4", 1, 1, "Party", "Amount");
+            AddSeries(ds.Tables[1], 3, "Grid", "Items on @Value4", 1, 2, null, null);
+            ds.Tables[2].Rows.Add(null, 3L, "Quarterly");
+            store.wsSaveDashBoard(ds);
+            Open();
+            Part<Button>(form, "btnQuarterly").PerformClick();
+            SwilFlexGrid grid = Grid(0);
+            grid.CurrentCell = grid[0, 1];
+            Call(grid, "OnDoubleClick", EventArgs.Empty);
+
+            DateTime from = new DateTime(2026, 7, 1), to = new DateTime(2026, 9, 30);
+            Assert.Equal("Parties on Quarter2", Chart(2).Header.Text);
+            Assert.Equal(Column(Query(1, 2, from, to), "Amount"), Column(Table(2), "Amount"));
+            Assert.Equal("Items on Quarter2", Label(2).Text);
+            Assert.Equal(Column(Query(2, 2, from, to), "Amount"), GridColumn(Grid(2), "Amount"));
+            Assert.Equal(new object[] { "Quarter1", "Quarter2", "Quarter3", "Quarter4" }, GridColumn(grid, "EntryDate"));
+        }
+
+        [Fact]
+        public void V7_ChartTypeMenuRedrawsTheChartAsThatTypeWithTheSameFigures()
+        {
+            new wsDynamic().wsSetSelectedDashBoard(2);
+            Open();
+            object[] amounts = Column(Table(1), "Amount");
+            ToolStripMenuItem chartType = (ToolStripMenuItem)Part<SwilContextMenuStrip>(form, "cmsChart1").Items["ctmsChartType"];
+
+            chartType.DropDownItems["ctmspie"].PerformClick();
+            Assert.Equal(Chart2DTypeEnum.Pie, Chart(1).ChartGroups[0].ChartType);
+            Assert.Equal(amounts, Chart(1).ChartGroups[0].ChartData.SeriesList.Select(s => s.Y[0]));
+
+            chartType.DropDownItems["ctmsbar"].PerformClick();
+            Assert.Equal(Chart2DTypeEnum.Bar, Chart(1).ChartGroups[0].ChartType);
+            Assert.Equal("Amount", Chart(1).ChartGroups[0].ChartData.SeriesList.Single().Y.DataField);
+            Assert.Equal(amounts, Column(Table(1), "Amount"));
+        }
+
+        [Fact]
+        public void AmountInDividesTheFiguresOnceForAChartOfTwoSeries()
+        {
+            DataSet ds = store.wsGetDashBoard(1);
+            foreach (DataRow dr in ds.Tables[1].Select("ChartID=1"))
+                dr["AmountIn"] = "Hundred";
+            store.wsSaveDashBoard(ds);
+            Open();
+            DateTime month = ((DateTime)Table(1).Rows[0]["EntryDate"]).AddDays(1 - ((DateTime)Table(1).Rows[0]["EntryDate"]).Day);
+            Assert.Equal(Column(Query(1, 1, month, month.AddMonths(1).AddDays(-1)), "Amount").Select(a => (object)Math.Ceiling((decimal)a / 100)), Column(Table(1), "Amount"));
+            Assert.Equal("Qty In Hundred", Chart(1).ChartArea.AxisY.Text);
+        }
+
+        [Fact]
+        public void V8_ViewAsAnalysisListsTheQuerysRowsForThePeriodUngroupedUnderTheHeader()
+        {
+            Open();
+            string header = null;
+            DataTable rows = null;
+            Action<frmDashBoardAnalysis> read = dialog =>
+            {
+                header = dialog.Controls.OfType<SwilLabel>().Single().Text;
+                rows = ((DataSet)dialog.Controls.OfType<SwilFlexGrid>().Single().DataSource).Tables[0];
+            };
+            InDialog(read);
+            Click(Part<SwilContextMenuStrip>(form, "cmsChart1"), "ctmsViewAsAnalysis");
+            Assert.Equal(Chart(1).Header.Text, header);
+            Assert.Equal(4, rows.Rows.Count);
+            Assert.Equal(new[] { "EntryDate", "Party", "Item", "Qty", "Amount" }, rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+
+            SwilContextMenuStrip cmsGrid = Part<SwilContextMenuStrip>(form, "cmsGrid");
+            Call(Grid(2), "WndProc", Message.Create(Grid(2).Handle, 0x7B, Grid(2).Handle, (IntPtr)(-1)));
+            InDialog(read);
+            Click(cmsGrid, "ctmsViewAsAnalysis");
+            Assert.Equal(Label(2).Text, header);
+            Assert.Equal(4, rows.Rows.Count);
+        }
+
+        [Fact]
+        public void V9_FullScreenShowsTheChartInAWindowOfItsOwnWithTheSameSeries()
+        {
+            Open();
+            C1Chart full = null;
+            InDialog<frmChart>(dialog => full = dialog.Controls.OfType<C1Chart>().Single());
+            Click(Part<SwilContextMenuStrip>(form, "cmsChart1"), "ctmsFullScreen");
+            Assert.Equal(Chart(1).Header.Text, full.Header.Text);
+            Assert.Equal(Labels(Chart(1)), Labels(full));
+            Assert.Equal(Column(Table(1), "Amount"), Column((DataTable)full.DataSource, "Amount"));
+        }
+
+        [Fact]
+        public void V10_SystemMenuSwitchesToThePickedDashBoardAndCloseDashBoardClearsTheSelection()
+        {
+            Open();
+            IntPtr menu = GetSystemMenu(form.Handle, false);
+            Assert.Equal(new[] { 8, 0 }, new[] { 1, 2 }.Select(id => GetMenuState(menu, id, 0) & 8));
+            Assert.NotEqual(-1, GetMenuState(menu, 0, 0));
+
+            Call(form, "WndProc", Message.Create(form.Handle, 0x112, (IntPtr)2, IntPtr.Zero));
+            Assert.Equal(2L, new wsDynamic().wsDynamicDashBoardFrmGet().Tables[0].Rows[0]["FKDashBoardID"]);
+            Assert.Equal(Chart2DTypeEnum.XYPlot, Chart(1).ChartGroups[0].ChartType);
+            Assert.StartsWith("Daily Sales Trend", Chart(1).Header.Text);
+            Assert.Equal(new[] { 0, 8 }, new[] { 1, 2 }.Select(id => GetMenuState(menu, id, 0) & 8));
+
+            Call(form, "WndProc", Message.Create(form.Handle, 0x112, IntPtr.Zero, IntPtr.Zero));
+            Assert.Equal(0, new wsDynamic().wsDynamicDashBoardFrmGet().Tables[0].Rows.Count);
+            Assert.True(form.IsDisposed);
+        }
+    }
+}
