@@ -1,6 +1,6 @@
 /* Stand-in for Windows' user32 system-menu calls, built into libuser32.so beside the viewer: GetSystemMenu,
    InsertMenu, ModifyMenu and AppendMenu keep each window's system-menu items as Windows would, and
-   GetMenuState and GetMenuString read an item back by its command id. */
+   GetMenuState reads an item's flags back (MF_CHECKED 0x8). */
 #include <string.h>
 
 #define MF_BYPOSITION 0x400
@@ -78,14 +78,4 @@ int GetMenuState(Menu *hMenu, int uId, int uFlags)
 {
     int at = hMenu ? Find(hMenu, uId, uFlags) : -1;
     return at < 0 ? -1 : hMenu->items[at].flags;
-}
-
-int GetMenuString(Menu *hMenu, int uIDItem, char *lpString, int cchMax, int flags)
-{
-    int at = hMenu ? Find(hMenu, uIDItem, flags) : -1;
-    if (at < 0 || cchMax < 1)
-        return 0;
-    strncpy(lpString, hMenu->items[at].text, cchMax - 1);
-    lpString[cchMax - 1] = 0;
-    return (int)strlen(lpString);
 }

@@ -6,14 +6,13 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
 using SwilControls;
-using SystemClass;
 using wsTrekkerWinServices;
 using Xunit;
 
 namespace Dashboard.Tests
 {
     // Drill-down, the charts' and grids' menus and the system menu of dashboards.
-    public class DashBoardMenuTests : TestStore
+    public class DashBoardMenuTests : DashBoardTest
     {
         [DllImport("user32.dll")]
         private static extern IntPtr GetSystemMenu(IntPtr hWnd, bool bRevert);
@@ -22,33 +21,9 @@ namespace Dashboard.Tests
         private static extern int GetMenuState(IntPtr hMenu, int uId, int uFlags);
 
         private readonly wsDashBoard store = new wsDashBoard();
-        private DashBoard form;
 
-        public DashBoardMenuTests()
-        {
-            General.objSystemDef = new SystemDef { CurrFRDate = new DateTime(2026, 4, 1), CurrTODate = new DateTime(2027, 3, 31), DateFormat = "dd/MM/yyyy", UserID = 1 };
-        }
-
-        private void Open()
-        {
-            form = new DashBoard();
-            form.Show();
-            Application.DoEvents();
-        }
-
-        private C1Chart Chart(int n) { return Part<C1Chart>(form, "chart" + n); }
-        private DataTable Table(int n) { return (DataTable)Chart(n).DataSource; }
-        private SwilFlexGrid Grid(int i) { return Part<SwilFlexGrid[]>(form, "Grids")[i]; }
-        private SwilLabel Label(int i) { return Part<SwilLabel[]>(form, "Labels")[i]; }
         private static void Click(ToolStrip menu, string item) { Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item])); }
-        private static object[] Column(DataTable table, string column) { return table.Rows.Cast<DataRow>().Select(r => r[column]).ToArray(); }
-        private static object[] GridColumn(SwilFlexGrid grid, string column) { return Enumerable.Range(1, ((DataGridView)grid).Rows.Count).Select(r => grid[r, column]).ToArray(); }
         private static object[] Labels(C1Chart chart) { return chart.ChartGroups[0].ChartData.SeriesList.Select(s => (object)s.Label).ToArray(); }
-
-        private static DataTable Query(long queryID, int stepID, DateTime from, DateTime to)
-        {
-            return new wsQueryDesigner().wsGetQuery(new[] { "@RptType", "@FromDate", "@ToDate", "@IsAnalysis" }, new object[] { "D", from, to, false }, 4, queryID, stepID, new DataSet()).Tables[0];
-        }
 
         private static void AddSeries(DataTable series, long chartID, string type, string header, long valueSeq, long queryID, string x, string y)
         {
@@ -67,7 +42,7 @@ namespace Dashboard.Tests
         public void V4_DoubleClickingAChartPointFeedsEveryDependentChartAndGridThatPeriod()
         {
             Open();
-            Part<Button>(form, "btnMonthly").PerformClick();
+            Button("btnMonthly").PerformClick();
             C1Chart chart = Chart(1);
             int x = Enumerable.Range(0, chart.Width).First(px =>
             {
@@ -96,7 +71,7 @@ namespace Dashboard.Tests
             ds.Tables[2].Rows.Add(null, 3L, "Quarterly");
             store.wsSaveDashBoard(ds);
             Open();
-            Part<Button>(form, "btnQuarterly").PerformClick();
+            Button("btnQuarterly").PerformClick();
             SwilFlexGrid grid = Grid(0);
             grid.CurrentCell = grid[0, 1];
             Call(grid, "OnDoubleClick", EventArgs.Empty);

@@ -12,37 +12,44 @@ using Xunit;
 
 namespace Dashboard.Tests
 {
-    public class DashBoardTests : TestStore
+    // The viewer as its Program starts it, on the financial year of the seed data.
+    public abstract class DashBoardTest : TestStore
     {
-        private DashBoard form;
-        // The month the viewer opens on: this month, or the financial year's last.
-        private readonly DateTime month = DateTime.Today > new DateTime(2027, 3, 31) ? new DateTime(2027, 3, 1) : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+        protected DashBoard form;
 
-        public DashBoardTests()
+        protected DashBoardTest()
         {
             General.objSystemDef = new SystemDef { CurrFRDate = new DateTime(2026, 4, 1), CurrTODate = new DateTime(2027, 3, 31), DateFormat = "dd/MM/yyyy", UserID = 1 };
         }
 
-        private void Open()
+        protected void Open()
         {
             form = new DashBoard();
             form.Show();
             Application.DoEvents();
         }
 
-        private C1Chart Chart(int n) { return Part<C1Chart>(form, "chart" + n); }
-        private DataTable Table(int n) { return (DataTable)Chart(n).DataSource; }
-        private SwilFlexGrid Grid(int i) { return Part<SwilFlexGrid[]>(form, "Grids")[i]; }
-        private SwilLabel Label(int i) { return Part<SwilLabel[]>(form, "Labels")[i]; }
-        private Button Button(string name) { return Part<Button>(form, name); }
-        private static object[] Column(DataTable table, string column) { return table.Rows.Cast<DataRow>().Select(r => r[column]).ToArray(); }
-        private static string Day(DateTime date) { return date.Day + "/" + date.Month + "/" + date.Year; }
+        protected C1Chart Chart(int n) { return Part<C1Chart>(form, "chart" + n); }
+        protected DataTable Table(int n) { return (DataTable)Chart(n).DataSource; }
+        protected SwilFlexGrid Grid(int i) { return Part<SwilFlexGrid[]>(form, "Grids")[i]; }
+        protected SwilLabel Label(int i) { return Part<SwilLabel[]>(form, "Labels")[i]; }
+        protected Button Button(string name) { return Part<Button>(form, name); }
+        protected static object[] Column(DataTable table, string column) { return table.Rows.Cast<DataRow>().Select(r => r[column]).ToArray(); }
+        protected static object[] GridColumn(SwilFlexGrid grid, string column) { return Enumerable.Range(1, ((DataGridView)grid).Rows.Count).Select(r => grid[r, column]).ToArray(); }
 
         // The server's figures for a period, before the viewer scales them.
-        private static DataTable Query(long queryID, int stepID, DateTime from, DateTime to)
+        protected static DataTable Query(long queryID, int stepID, DateTime from, DateTime to)
         {
             return new wsQueryDesigner().wsGetQuery(new[] { "@RptType", "@FromDate", "@ToDate", "@IsAnalysis" }, new object[] { "D", from, to, false }, 4, queryID, stepID, new DataSet()).Tables[0];
         }
+    }
+
+    public class DashBoardTests : DashBoardTest
+    {
+        // The month the viewer opens on: this month, or the financial year's last.
+        private readonly DateTime month = DateTime.Today > new DateTime(2027, 3, 31) ? new DateTime(2027, 3, 1) : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+
+        private static string Day(DateTime date) { return date.Day + "/" + date.Month + "/" + date.Year; }
 
         private static Color CellColor(SwilFlexGrid grid, int row, string column)
         {
@@ -67,7 +74,7 @@ namespace Dashboard.Tests
             Assert.False(Chart(3).Visible);
             Assert.True(Grid(2).Visible);
             Assert.Equal("Item-wise Sales for " + Day(clicked), Label(2).Text);
-            Assert.Equal(Column(Query(2, 2, clicked, clicked), "Item"), Enumerable.Range(1, ((DataGridView)Grid(2)).Rows.Count).Select(r => Grid(2)[r, "Item"]));
+            Assert.Equal(Column(Query(2, 2, clicked, clicked), "Item"), GridColumn(Grid(2), "Item"));
 
             Assert.Equal(new[] { "Daily", "Monthly", "Quarterly", "Half Yearly", "Yearly" }, new[] { "btnDaily", "btnMonthly", "btnQuarterly", "btnHalfyearly", "btnYearly" }.Select(b => Button(b).Text));
             Assert.Equal(month.Month.ToString(), Convert.ToString(Part<SwilComboBox>(form, "cboMonth").SelectedValue));
@@ -107,7 +114,7 @@ namespace Dashboard.Tests
 
             Button("btnYearly").PerformClick();
             Assert.Equal(new[] { "2025-2026", "2026-2027" }, Column(Table(1), "EntryDate"));
-            Assert.Equal(new object[] { "Rice", "Sugar", "Tea" }, Enumerable.Range(1, 3).Select(r => Grid(2)[r, "Item"]));
+            Assert.Equal(new object[] { "Rice", "Sugar", "Tea" }, GridColumn(Grid(2), "Item"));
         }
 
         [Fact]
@@ -133,7 +140,7 @@ namespace Dashboard.Tests
             Button("btnYearly").PerformClick();
 
             SwilFlexGrid grid = Grid(2);
-            Assert.Equal(new object[] { 150m, 183m, 150m }, Enumerable.Range(1, 3).Select(r => grid[r, "Qty"]));
+            Assert.Equal(new object[] { 150m, 183m, 150m }, GridColumn(grid, "Qty"));
             Assert.Equal(new[] { Color.White, Color.White, Color.LightGreen, Color.LightGreen, Color.White, Color.Yellow },
                 new[] { 0, 1, 2 }.SelectMany(r => new[] { CellColor(grid, r, "Item"), CellColor(grid, r, "Amount") }));
             Assert.Equal(Color.LightSteelBlue, Label(2).BackColor);
