@@ -1,7 +1,8 @@
 // Stand-in for ComponentOne's C1Chart (a renderer, not served by any registry): only the members the project
 // calls. It keeps its header, chart area, legend and series (X and Y read by DataField from the DataSource
 // table, or Y set directly), and paints them plainly: each point in an equal slot as a bar, a line point or a
-// pie slice, with the X values under them. CoordToPointIndex gives the slot under a position.
+// pie slice, with the X values under them. CoordToPointIndex gives the point under a position (a pie's slices
+// are series of one point each), or -1 off the plot.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,7 +18,7 @@ namespace C1.Win.C1Chart
     public enum PlotElementEnum { Points, Lines, Series, SeriesLabel, Legend, Header, Footer, AxisX, AxisY, AxisY2, ChartArea, PlotArea, InvalidPlotElement, BarSum }
     public enum LabelCompassEnum { North, South, East, West, NorthEast, NorthWest, SouthEast, SouthWest, Center, Auto, Radial, RadialText, Orthogonal }
     public enum AlignVertEnum { Top, Center, Bottom }
-    public enum FormatEnum { NumericGeneral, Decimal0, CustomDecimalDef }
+    public enum FormatEnum { NumericGeneral, Decimal0, CustomDecimalDef, DateManual }
     public enum FitTypeEnum { Line, Spline, Beziers }
     public enum BarAppearanceEnum { Standard, Cylinder, Cone, Pyramid }
     public enum SymbolShapeEnum { None, Dot, Box, Tri, Diamond, Star }
@@ -224,10 +225,12 @@ namespace C1.Win.C1Chart
         {
             Rectangle plot = Chart.PlotRectangle;
             int slots = Chart.SlotCount();
+            PointIndex = SeriesIndex = -1;
             if (slots == 0 || !plot.Contains(X, Y))
                 return false;
-            PointIndex = (X - plot.Left) * slots / plot.Width;
-            SeriesIndex = ChartType == Chart2DTypeEnum.Pie ? PointIndex : Series;
+            int slot = (X - plot.Left) * slots / plot.Width;
+            PointIndex = ChartType == Chart2DTypeEnum.Pie ? 0 : slot;
+            SeriesIndex = ChartType == Chart2DTypeEnum.Pie ? slot : Series;
             return true;
         }
     }

@@ -44,13 +44,19 @@ namespace Dashboard.Tests
             Open();
             Button("btnMonthly").PerformClick();
             C1Chart chart = Chart(1);
+            Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
+            Assert.Equal("Party-wise Sales for March", Chart(2).Header.Text);
+
             int x = Enumerable.Range(0, chart.Width).First(px =>
             {
                 int point = -1, series = 0;
                 chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
                 return point == 1;
             });
+            int bindings = 0;
+            Grid(2).DataSourceChanged += (sender, e) => bindings++;
             Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, x, chart.Height / 2, 0));
+            Assert.Equal(1, bindings);
 
             DateTime may = new DateTime(2026, 5, 1);
             Assert.Equal("Party-wise Sales for May", Chart(2).Header.Text);
@@ -74,7 +80,10 @@ namespace Dashboard.Tests
             Button("btnQuarterly").PerformClick();
             SwilFlexGrid grid = Grid(0);
             grid.CurrentCell = grid[0, 1];
+            int bindings = 0;
+            Grid(2).DataSourceChanged += (sender, e) => bindings++;
             Call(grid, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(1, bindings);
 
             DateTime from = new DateTime(2026, 7, 1), to = new DateTime(2026, 9, 30);
             Assert.Equal("Parties on Quarter2", Chart(2).Header.Text);
@@ -82,6 +91,30 @@ namespace Dashboard.Tests
             Assert.Equal("Items on Quarter2", Label(2).Text);
             Assert.Equal(Column(Query(2, 2, from, to), "Amount"), GridColumn(Grid(2), "Amount"));
             Assert.Equal(new object[] { "Quarter1", "Quarter2", "Quarter3", "Quarter4" }, GridColumn(grid, "EntryDate"));
+        }
+
+        [Fact]
+        public void V4_DoubleClickingAPieSliceFeedsTheDependentChartThatSlicesPeriod()
+        {
+            DataSet ds = store.wsGetDashBoard(0);
+            ds.Tables[0].Rows.Add(0L, "Pie Drill", true, 1L);
+            AddSeries(ds.Tables[1], 1, "Pie", "@Value1 Sales", 0, 1, "EntryDate", "Amount");
+            AddSeries(ds.Tables[1], 2, "Column", "Parties on @Value4", 1, 1, "Party", "Amount");
+            ds.Tables[2].Rows.Add(null, 1L, "Daily");
+            store.wsSaveDashBoard(ds);
+            Open();
+            C1Chart chart = Chart(1);
+            int x = Enumerable.Range(0, chart.Width).First(px =>
+            {
+                int point = -1, series = -1;
+                chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
+                return series == 1;
+            });
+            Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, x, chart.Height / 2, 0));
+
+            DateTime day = (DateTime)Table(1).Rows[1]["EntryDate"];
+            Assert.Equal("Parties on " + day.Day + "/" + day.Month + "/" + day.Year, Chart(2).Header.Text);
+            Assert.Equal(Column(Query(1, 2, day, day), "Amount"), Column(Table(2), "Amount"));
         }
 
         [Fact]
@@ -156,6 +189,7 @@ namespace Dashboard.Tests
         public void V10_SystemMenuSwitchesToThePickedDashBoardAndCloseDashBoardClearsTheSelection()
         {
             Open();
+            Control[] replaced = { Grid(2), Label(2), Part<SwilContextMenuStrip>(form, "cmsChart1") };
             IntPtr menu = GetSystemMenu(form.Handle, false);
             Assert.Equal(new[] { 8, 0 }, new[] { 1, 2 }.Select(id => GetMenuState(menu, id, 0) & 8));
             Assert.NotEqual(-1, GetMenuState(menu, 0, 0));
@@ -165,6 +199,7 @@ namespace Dashboard.Tests
             Assert.Equal(Chart2DTypeEnum.XYPlot, Chart(1).ChartGroups[0].ChartType);
             Assert.StartsWith("Daily Sales Trend", Chart(1).Header.Text);
             Assert.Equal(new[] { 0, 8 }, new[] { 1, 2 }.Select(id => GetMenuState(menu, id, 0) & 8));
+            Assert.All(replaced, c => Assert.True(c.IsDisposed));
 
             Call(form, "WndProc", Message.Create(form.Handle, 0x112, IntPtr.Zero, IntPtr.Zero));
             Assert.Equal(0, new wsDynamic().wsDynamicDashBoardFrmGet().Tables[0].Rows.Count);

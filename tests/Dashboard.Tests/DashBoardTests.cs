@@ -129,23 +129,37 @@ namespace Dashboard.Tests
             Assert.Equal("Item-wise Sales for May", Label(2).Text);
         }
 
-        [Fact]
-        public void V6_GridRowsAndCellsAreColouredAsTheirColorExpSaysAndTheBackColoursApply()
+        // The Yearly item grid, coloured by the rule given.
+        private SwilFlexGrid YearlyGrid(string colorExp)
         {
             wsDashBoard store = new wsDashBoard();
             DataSet ds = store.wsGetDashBoard(1);
-            ds.Tables[1].Select("ChartID=3")[0]["ColorExp"] = "Row !LightGreen:&Qty&@>@160:|Cell !Yellow:&Amount&@>@80000$Amount$:";
+            ds.Tables[1].Select("ChartID=3")[0]["ColorExp"] = colorExp;
             store.wsSaveDashBoard(ds);
             Open();
             Button("btnYearly").PerformClick();
+            return Grid(2);
+        }
 
-            SwilFlexGrid grid = Grid(2);
+        [Fact]
+        public void V6_GridRowsAndCellsAreColouredAsTheirColorExpSaysAndTheBackColoursApply()
+        {
+            SwilFlexGrid grid = YearlyGrid("Row !LightGreen:&Qty&@>@160:|Cell !Yellow:&Amount&@>@80000$Amount$:");
             Assert.Equal(new object[] { 150m, 183m, 150m }, GridColumn(grid, "Qty"));
             Assert.Equal(new[] { Color.White, Color.White, Color.LightGreen, Color.LightGreen, Color.White, Color.Yellow },
                 new[] { 0, 1, 2 }.SelectMany(r => new[] { CellColor(grid, r, "Item"), CellColor(grid, r, "Amount") }));
             Assert.Equal(Color.LightSteelBlue, Label(2).BackColor);
             Assert.Equal(Color.Khaki, grid.Styles[CellStyleEnum.Fixed].BackColor);
             Assert.Equal(Color.Ivory, grid.Styles[CellStyleEnum.EmptyArea].BackColor);
+        }
+
+        [Fact]
+        public void V6_EitherConditionOfAnOrColoursTheRowAndLikeMatchesOnTheSideOfItsWildcard()
+        {
+            SwilFlexGrid grid = YearlyGrid("Row !LightGreen:&Item&@Like@%ar or &Item&@=@Rice:|Cell !Yellow:&Item&@Like@%ce$Item$:|Cell !Orange:&Item&@Like@Te%$Item$:");
+            Assert.Equal(new object[] { "Rice", "Sugar", "Tea" }, GridColumn(grid, "Item"));
+            Assert.Equal(new[] { Color.LightGreen, Color.LightGreen, Color.White }, new[] { 0, 1, 2 }.Select(r => CellColor(grid, r, "Qty")));
+            Assert.Equal(new[] { Color.Yellow, Color.LightGreen, Color.Orange }, new[] { 0, 1, 2 }.Select(r => CellColor(grid, r, "Item")));
         }
 
         [Fact]

@@ -122,6 +122,8 @@ namespace Dashboard
         }
         private SwilContextMenuStrip SetChartCms(SwilContextMenuStrip cmsChart, int i)
         {
+            if (cmsChart != null)
+                cmsChart.Dispose();
             cmsChart = new SwilContextMenuStrip();
             SwilToolStripMenuItem ctmsChartType = new SwilToolStripMenuItem();
             SwilToolStripMenuItem ctmsViewAsAnalysis = new SwilToolStripMenuItem();
@@ -175,6 +177,8 @@ namespace Dashboard
 
         private SwilContextMenuStrip SetGridCms(SwilContextMenuStrip cmsGrid)
         {
+            if (cmsGrid != null)
+                cmsGrid.Dispose();
             cmsGrid = new SwilContextMenuStrip();
             SwilToolStripMenuItem ctmsViewAsAnalysis = new SwilToolStripMenuItem();
             cmsGrid.Items.AddRange(new ToolStripItem[] { ctmsViewAsAnalysis });
@@ -327,7 +331,7 @@ namespace Dashboard
                 {
                     if (this.Controls[cntrl] != null)
                     {
-                        this.Controls.Remove(this.Controls[cntrl]);
+                        this.Controls[cntrl].Dispose();
                         ctrlCount--; cntrl--;
                     }
                 }
@@ -460,9 +464,9 @@ namespace Dashboard
 
                         string TableName = "Table" + SwilConvert.ToString(Index);
 
-                        if (dsReport.Tables.Contains(TableName))
+                        if (dsReport.Tables.Contains(TableName) && ClickIdnex >= 0)
                         {
-                            DataRow dtRclick = dsReport.Tables[TableName].Rows[ClickIdnex];
+                            DataRow dtRclick = dsReport.Tables[TableName].Rows[Charts[Index].ChartGroups[0].ChartType == Chart2DTypeEnum.Pie ? SeriesIdx : ClickIdnex];
 
                             string ADataIndex = "";
                             string chartType = GeneralClass.SwilConvert.ToString(this.dsChartDef.Tables[0].Select("ChartID=" + (ANextValueSeq + 1), "ChSeriesID")[0]["ChType"]);
@@ -749,6 +753,7 @@ namespace Dashboard
 
                     Grid.Name = "Grid" + i.ToString();
                     label.Name = "label" + i.ToString();
+                    Grid.DoubleClick -= new System.EventHandler(this.Grid_DoubleClick);
                     Grid.DoubleClick += new System.EventHandler(this.Grid_DoubleClick);
                     IsOnClick = false;
                     AddDataToChart(IsOnClick, i, (Control)Labels[i], ChartType);
@@ -759,6 +764,7 @@ namespace Dashboard
                     ResetChart(Chart);
 
                     Chart.Name = "Chart" + i.ToString();
+                    Chart.MouseDoubleClick -= new MouseEventHandler(this.cht_MouseDoubleClick);
                     Chart.MouseDoubleClick += new MouseEventHandler(this.cht_MouseDoubleClick);
                     IsOnClick = false;
                     AddDataToChart(IsOnClick, i, Chart, ChartType);
@@ -903,6 +909,7 @@ namespace Dashboard
             if (GeneralClass.SwilConvert.ToString(drSeries[0]["ColorExp"]).Length > 0) // if any example have then show this else not
             {
                 Grid.DrawMode = DrawModeEnum.OwnerDraw;
+                Grid.OwnerDrawCell -= new OwnerDrawCellEventHandler(Grid_OwnerDrawCell);
                 Grid.OwnerDrawCell += new OwnerDrawCellEventHandler(Grid_OwnerDrawCell);
                 Grid.SetUserData(0, 0, GeneralClass.SwilConvert.ToString(drSeries[0]["ColorExp"]));
             }
@@ -934,7 +941,7 @@ namespace Dashboard
             string[,] ColorExp;
             if (Expression.ToUpper().Contains("CELL")) // cell condion
             {
-                Expression = Expression.Substring(Expression.IndexOf("Cell") + 4);
+                Expression = Expression.Substring(Expression.ToUpper().IndexOf("CELL") + 4);
                 if (dsgrid != null && dsgrid.Tables.Count > 0)
                 {
                     Expression = GetCellExpInArray(Expression, out ColorExp, out i);
@@ -1079,7 +1086,7 @@ namespace Dashboard
                         }
                         else if (SwilConvert.ToString(colValue).StartsWith("%"))
                         {
-                            if (SwilConvert.ToString(DataValue).ToUpper().StartsWith(tResult))
+                            if (SwilConvert.ToString(DataValue).ToUpper().EndsWith(tResult))
                             {
                                 SetColumnColor(dgGrid, dsgrid, e, ColorExp, n, p); //colorchnage
                                 return;
@@ -1087,7 +1094,7 @@ namespace Dashboard
                         }
                         else if (SwilConvert.ToString(colValue).EndsWith("%"))
                         {
-                            if (SwilConvert.ToString(DataValue).ToUpper().EndsWith(tResult))
+                            if (SwilConvert.ToString(DataValue).ToUpper().StartsWith(tResult))
                             {
                                 SetColumnColor(dgGrid, dsgrid, e, ColorExp, n, p); //colorchnage
                                 return;
@@ -1151,7 +1158,7 @@ namespace Dashboard
         {
             string ColorName = "";
             string Exp = "";
-            ColorExp = new string[5, 8];
+            ColorExp = new string[5, 9]; // 8: "Or" where either condition colours the row
             i = 0;
             while (Expression.Length > 0)
             {
@@ -1170,17 +1177,18 @@ namespace Dashboard
                 ColorExp[i, 0] = ColorName;
                 ColorExp[i, 1] = Exp;
                 string[] FinalResult = new string[2];
-                if (Exp.ToUpper().Contains("AND"))
+                if (Exp.ToUpper().Contains(" AND "))
                 {
-                    FinalResult[0] = Exp.Substring(0, Exp.IndexOf("And") - 1).Trim();
-                    FinalResult[1] = Exp.Substring(Exp.IndexOf("And") + 3).Trim();
+                    FinalResult[0] = Exp.Substring(0, Exp.ToUpper().IndexOf(" AND ")).Trim();
+                    FinalResult[1] = Exp.Substring(Exp.ToUpper().IndexOf(" AND ") + 5).Trim();
                     SetSubExpr(ColorExp, i, FinalResult);
                 }
-                else if (Exp.ToUpper().Contains("OR"))
+                else if (Exp.ToUpper().Contains(" OR "))
                 {
-                    FinalResult[0] = Exp.Substring(0, Exp.IndexOf("Or") - 1).Trim();
-                    FinalResult[1] = Exp.Substring(Exp.IndexOf("Or") + 3).Trim();
+                    FinalResult[0] = Exp.Substring(0, Exp.ToUpper().IndexOf(" OR ")).Trim();
+                    FinalResult[1] = Exp.Substring(Exp.ToUpper().IndexOf(" OR ") + 4).Trim();
                     SetSubExpr(ColorExp, i, FinalResult);
+                    ColorExp[i, 8] = "Or";
                 }
                 else
                 {
@@ -1307,7 +1315,7 @@ namespace Dashboard
                     }
                     else if (SwilConvert.ToString(colValue).StartsWith("%"))
                     {
-                        if (SwilConvert.ToString(dgGrid[e.Row, colName]).ToUpper().StartsWith(tResult))
+                        if (SwilConvert.ToString(dgGrid[e.Row, colName]).ToUpper().EndsWith(tResult))
                         {
                             SetRowColor(dgGrid, dsgrid, e, ColorExp, n, p); //colorchnage
                             return;
@@ -1315,7 +1323,7 @@ namespace Dashboard
                     }
                     else if (SwilConvert.ToString(colValue).EndsWith("%"))
                     {
-                        if (SwilConvert.ToString(dgGrid[e.Row, colName]).ToUpper().EndsWith(tResult))
+                        if (SwilConvert.ToString(dgGrid[e.Row, colName]).ToUpper().StartsWith(tResult))
                         {
                             SetRowColor(dgGrid, dsgrid, e, ColorExp, n, p); //colorchnage
                             return;
@@ -1327,12 +1335,16 @@ namespace Dashboard
                     }
                     break;
             }
+            if (p == 2 && ColorExp[n, 8] == "Or")
+            {
+                SetRowColorCondition(dgGrid, dsgrid, e, ColorExp, n, 5); // the first condition failed: the second of an Or may colour the row
+            }
         }
         private void SetRowColor(SwilFlexGrid dgGrid, DataSet dsGrid, OwnerDrawCellEventArgs e, string[,] ColorExp, int n, int p)
         {
             if (p == 2)
             {
-                if (SwilConvert.ToString(ColorExp[n, p + 3]) != string.Empty)
+                if (SwilConvert.ToString(ColorExp[n, p + 3]) != string.Empty && ColorExp[n, 8] != "Or")
                 {
                     SetRowColorCondition(dgGrid, dsGrid, e, ColorExp, n, 5); // recursive call for the more than one condition eg colA>colb and colx<coly
                     return;
@@ -1474,7 +1486,7 @@ namespace Dashboard
                         && dsChart.Tables[0].Columns[GeneralClass.SwilConvert.ToString(drtemp["chSeriesXDataField"])].DataType == typeof(System.DateTime))
                     {
                         hdr1 = "#XVAL:dd-MM-yyyy";
-                        a.AxisX.AnnoFormat = FormatEnum.CustomDecimalDef;
+                        a.AxisX.AnnoFormat = FormatEnum.DateManual;
                         a.AxisX.AnnoFormatString = "yyyy-MM-dd";
                         a.AxisX.AnnotationRotation = 45;
                         a.AxisX.Visible = true;
@@ -1491,7 +1503,7 @@ namespace Dashboard
                     if (dsChart.Tables[0].Columns.Contains(GeneralClass.SwilConvert.ToString(drtemp["chSeriesYDataField"]))
                         && dsChart.Tables[0].Columns[GeneralClass.SwilConvert.ToString(drtemp["chSeriesYDataField"])].DataType == typeof(System.DateTime))
                     {
-                        a.AxisY.AnnoFormat = FormatEnum.CustomDecimalDef;
+                        a.AxisY.AnnoFormat = FormatEnum.DateManual;
                         a.AxisY.AnnoFormatString = "yyyy-MM-dd";
                         a.AxisY.AnnotationRotation = 45;
                     }
@@ -1505,8 +1517,11 @@ namespace Dashboard
                         }
                     }
 
-                    a.AxisY.AnnoFormat = FormatEnum.Decimal0;
-                    a.AxisY.AnnoFormatString = "N2";
+                    if (a.AxisY.AnnoFormat != FormatEnum.DateManual)
+                    {
+                        a.AxisY.AnnoFormat = FormatEnum.Decimal0;
+                        a.AxisY.AnnoFormatString = "N2";
+                    }
 
                     foreach (ChartDataSeries item in Chart.ChartGroups[0].ChartData.SeriesList)
                     {
@@ -1586,6 +1601,7 @@ namespace Dashboard
         private void ConfigureLineChart(C1.Win.C1Chart.C1Chart c1Chart1, bool threed, bool stacked, FitTypeEnum fit)
         {
             ChartGroup group = c1Chart1.ChartGroups.Group0;
+            c1Chart1.ChartArea.Inverted = false;
             group.ChartType = Chart2DTypeEnum.XYPlot;
             ChartDataSeriesCollection data = group.ChartData.SeriesList;
 
@@ -1632,6 +1648,7 @@ namespace Dashboard
         private void ConfigureAreaChart(C1.Win.C1Chart.C1Chart c1Chart1, bool threed, bool stacked, bool hundred)
         {
             ChartGroup group = c1Chart1.ChartGroups.Group0;
+            c1Chart1.ChartArea.Inverted = false;
             group.ChartType = Chart2DTypeEnum.Area;
 
             group.Use3D = threed;
@@ -1643,7 +1660,7 @@ namespace Dashboard
         private void ConfigureBarChart(C1.Win.C1Chart.C1Chart c1Chart1, bool threed, bool stacked, bool hundred, BarAppearanceEnum shape)
         {
             ChartGroup group = c1Chart1.ChartGroups.Group0;
-            c1Chart1.ChartArea.Inverted = false;
+            c1Chart1.ChartArea.Inverted = true; // horizontal bars
             group.ChartType = Chart2DTypeEnum.Bar;
             group.Bar.Appearance = shape;  /// base on amount  bar,standerd etc
             group.Use3D = threed;
@@ -1655,6 +1672,7 @@ namespace Dashboard
         private void ConfigureColumnChart(C1.Win.C1Chart.C1Chart c1Chart1, bool threed, bool stacked, bool hundred, bool multirow, BarAppearanceEnum shape)
         {
             ChartGroup group = c1Chart1.ChartGroups.Group0;
+            c1Chart1.ChartArea.Inverted = false;
             group.ChartType = Chart2DTypeEnum.Bar;
             group.Bar.Appearance = shape;  /// base on amount  bar,standerd etc
             group.Bar.MultiRow = multirow;

@@ -59,8 +59,7 @@ namespace Dashboard
 
         public override bool BaseSave(bool FromDraft, bool SetNewForm, bool ShowSchedule, bool IsFromPrint)
         {
-            Save();
-            return true;
+            return Save();
         }
 
         public override void BaseDelete()
@@ -80,7 +79,7 @@ namespace Dashboard
             RefreshData();
             SetCboFormats();
         }
-        private void Save()
+        private bool Save()
         {
             dgDashBoard.UpdateData();
             FillDataTable();
@@ -88,7 +87,9 @@ namespace Dashboard
             {
                 RefreshData();
                 SetCboFormats();
+                return true;
             }
+            return false;
         }
         private void DashBoardMas_Load(object sender, EventArgs e)
         {
@@ -117,8 +118,8 @@ namespace Dashboard
 
         private void rbtnCopyDashBoard_Click(object sender, EventArgs e)
         {
-            frmDashBoardCopy frm = new frmDashBoardCopy();
-            frm.ShowDialog();
+            using (frmDashBoardCopy frm = new frmDashBoardCopy())
+                frm.ShowDialog();
         }
 
         #region HomeButtons For Form
