@@ -25,6 +25,17 @@ namespace Dashboard.Tests
         private static void Click(ToolStrip menu, string item) { Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item])); }
         private static object[] Labels(C1Chart chart) { return chart.ChartGroups[0].ChartData.SeriesList.Select(s => (object)s.Label).ToArray(); }
 
+        // An x half way down the chart that is over its point n (on a pie, its slice n: the series of one point).
+        private static int PointX(C1Chart chart, int n)
+        {
+            return Enumerable.Range(0, chart.Width).First(px =>
+            {
+                int point = -1, series = -1;
+                chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
+                return (chart.ChartGroups[0].ChartType == Chart2DTypeEnum.Pie ? series : point) == n;
+            });
+        }
+
         private static void AddSeries(DataTable series, long chartID, string type, string header, long valueSeq, long queryID, string x, string y)
         {
             DataRow dr = series.Rows.Add();
@@ -47,12 +58,7 @@ namespace Dashboard.Tests
             Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0));
             Assert.Equal("Party-wise Sales for March", Chart(2).Header.Text);
 
-            int x = Enumerable.Range(0, chart.Width).First(px =>
-            {
-                int point = -1, series = 0;
-                chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
-                return point == 1;
-            });
+            int x = PointX(chart, 1);
             int bindings = 0;
             Grid(2).DataSourceChanged += (sender, e) => bindings++;
             Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, x, chart.Height / 2, 0));
@@ -104,13 +110,7 @@ namespace Dashboard.Tests
             store.wsSaveDashBoard(ds);
             Open();
             C1Chart chart = Chart(1);
-            int x = Enumerable.Range(0, chart.Width).First(px =>
-            {
-                int point = -1, series = -1;
-                chart.ChartGroups[0].CoordToPointIndex(px, chart.Height / 2, PlotElementEnum.BarSum, 0, ref point, ref series);
-                return series == 1;
-            });
-            Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, x, chart.Height / 2, 0));
+            Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, PointX(chart, 1), chart.Height / 2, 0));
 
             DateTime day = (DateTime)Table(1).Rows[1]["EntryDate"];
             Assert.Equal("Parties on " + day.Day + "/" + day.Month + "/" + day.Year, Chart(2).Header.Text);
