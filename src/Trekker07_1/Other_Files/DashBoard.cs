@@ -458,15 +458,15 @@ namespace Dashboard
                     {
                         AHeader = GeneralClass.SwilConvert.ToString(dr["ChHeader"]);
                         int ANextValueSeq = GeneralClass.SwilConvert.ToInt32(dr["ChartID"]) - 1;
-                        int ClickIdnex = 0, SeriesIdx = 0;
+                        int ClickIndex = 0, SeriesIdx = 0;
 
-                        Charts[Index].ChartGroups[0].CoordToPointIndex(e.X, e.Y, PlotElementEnum.BarSum, 0, ref ClickIdnex, ref SeriesIdx);
+                        Charts[Index].ChartGroups[0].CoordToPointIndex(e.X, e.Y, PlotElementEnum.BarSum, 0, ref ClickIndex, ref SeriesIdx);
 
                         string TableName = "Table" + SwilConvert.ToString(Index);
 
-                        if (dsReport.Tables.Contains(TableName) && ClickIdnex >= 0)
+                        if (dsReport.Tables.Contains(TableName) && ClickIndex >= 0)
                         {
-                            DataRow dtRclick = dsReport.Tables[TableName].Rows[Charts[Index].ChartGroups[0].ChartType == Chart2DTypeEnum.Pie ? SeriesIdx : ClickIdnex];
+                            DataRow dtRclick = dsReport.Tables[TableName].Rows[Charts[Index].ChartGroups[0].ChartType == Chart2DTypeEnum.Pie ? SeriesIdx : ClickIndex];
 
                             string ADataIndex = "";
                             string chartType = GeneralClass.SwilConvert.ToString(this.dsChartDef.Tables[0].Select("ChartID=" + (ANextValueSeq + 1), "ChSeriesID")[0]["ChType"]);
