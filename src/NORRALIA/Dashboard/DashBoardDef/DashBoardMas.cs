@@ -34,7 +34,7 @@ namespace Dashboard
         private TextBox txtbtn5;
         private Label lblbutton5;
         private TextBox txtbtn4;
-        private Label lllbutton4;
+        private Label lblbutton4;
         private TextBox txtBtn3;
         private Label lblbutton3;
         private TextBox txtbtn2;
@@ -348,7 +348,7 @@ namespace Dashboard
             this.txtbtn5 = new System.Windows.Forms.TextBox();
             this.lblbutton5 = new System.Windows.Forms.Label();
             this.txtbtn4 = new System.Windows.Forms.TextBox();
-            this.lllbutton4 = new System.Windows.Forms.Label();
+            this.lblbutton4 = new System.Windows.Forms.Label();
             this.txtBtn3 = new System.Windows.Forms.TextBox();
             this.lblbutton3 = new System.Windows.Forms.Label();
             this.txtbtn2 = new System.Windows.Forms.TextBox();
@@ -724,7 +724,7 @@ namespace Dashboard
             this.groupBox1.Controls.Add(this.txtbtn5);
             this.groupBox1.Controls.Add(this.lblbutton5);
             this.groupBox1.Controls.Add(this.txtbtn4);
-            this.groupBox1.Controls.Add(this.lllbutton4);
+            this.groupBox1.Controls.Add(this.lblbutton4);
             this.groupBox1.Controls.Add(this.txtBtn3);
             this.groupBox1.Controls.Add(this.lblbutton3);
             this.groupBox1.Controls.Add(this.txtbtn2);
@@ -765,15 +765,15 @@ namespace Dashboard
             this.txtbtn4.Size = new System.Drawing.Size(100, 22);
             this.txtbtn4.TabIndex = 35;
             // 
-            // lllbutton4
+            // lblbutton4
             // 
-            this.lllbutton4.AutoSize = true;
-            this.hlpBase.SetHelpTopic(this.lllbutton4, null);
-            this.lllbutton4.Location = new System.Drawing.Point(581, 19);
-            this.lllbutton4.Name = "lllbutton4";
-            this.lllbutton4.Size = new System.Drawing.Size(52, 16);
-            this.lllbutton4.TabIndex = 34;
-            this.lllbutton4.Text = "Button4";
+            this.lblbutton4.AutoSize = true;
+            this.hlpBase.SetHelpTopic(this.lblbutton4, null);
+            this.lblbutton4.Location = new System.Drawing.Point(581, 19);
+            this.lblbutton4.Name = "lblbutton4";
+            this.lblbutton4.Size = new System.Drawing.Size(52, 16);
+            this.lblbutton4.TabIndex = 34;
+            this.lblbutton4.Text = "Button4";
             // 
             // txtBtn3
             // 
