@@ -41,7 +41,7 @@ namespace Dashboard
         private Label lblButton2;
         private TextBox txtBtn1;
         private Label lblButton1;
-        wsDashBoard obj = new wsDashBoard();
+        wsDashBoard objwsDashBoard = new wsDashBoard();
         #endregion
         #region Constructor
         public DashBoardMas()
@@ -75,7 +75,7 @@ namespace Dashboard
 
         private void Delete()
         {
-            obj.wsDeleteDashBoard(GeneralClass.SwilConvert.ToInt64(cboDashBoard.SelectedValue));
+            objwsDashBoard.wsDeleteDashBoard(GeneralClass.SwilConvert.ToInt64(cboDashBoard.SelectedValue));
             RefreshData();
             SetCboFormats();
         }
@@ -83,7 +83,7 @@ namespace Dashboard
         {
             dgDashBoard.UpdateData();
             FillDataTable();
-            if (obj.wsSaveDashBoard(dsDashBoardDef))
+            if (objwsDashBoard.wsSaveDashBoard(dsDashBoardDef))
             {
                 RefreshData();
                 SetCboFormats();
@@ -110,7 +110,7 @@ namespace Dashboard
             this.rbtnDraft.Visible = false;
             this.rbtnCancel.Visible = false;
             this.rbtnCancelChanges.Visible = false;
-            dsDashBoardDef = obj.wsGetDashBoard(0);
+            dsDashBoardDef = objwsDashBoard.wsGetDashBoard(0);
             this.SetFormLoad(); 
             this.SetCboFormats();
             cboDashBoard.Focus();
@@ -279,7 +279,7 @@ namespace Dashboard
         {
             if (GeneralClass.SwilConvert.ToInt64(cboDashBoard.SelectedValue) > 0)
             {
-                dsDashBoardDef = obj.wsGetDashBoard(GeneralClass.SwilConvert.ToInt64(cboDashBoard.SelectedValue));
+                dsDashBoardDef = objwsDashBoard.wsGetDashBoard(GeneralClass.SwilConvert.ToInt64(cboDashBoard.SelectedValue));
                 FillDataInControl();
             }
             else RefreshData();

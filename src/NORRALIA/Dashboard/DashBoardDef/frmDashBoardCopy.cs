@@ -19,7 +19,7 @@ namespace Dashboard
         private TextBox txtDashBoard;
         private Button btnOK;
         private Button btnCancel;
-        wsDashBoard obj = new wsDashBoard();
+        wsDashBoard objwsDashBoard = new wsDashBoard();
 
         public frmDashBoardCopy()
         {
@@ -30,7 +30,7 @@ namespace Dashboard
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            DataSet ds = obj.wsGetDashBoard(SwilConvert.ToInt64(cboDashBoard.SelectedValue));
+            DataSet ds = objwsDashBoard.wsGetDashBoard(SwilConvert.ToInt64(cboDashBoard.SelectedValue));
             if (ds.Tables[0].Rows.Count == 0)
                 return;
             DataRow dr = ds.Tables[0].Rows[0];
@@ -38,7 +38,7 @@ namespace Dashboard
             dr["DashBoard"] = txtDashBoard.Text;
             dr["IsSelected"] = false;
             dr["FKuserID"] = SwilConvert.ToInt64(cboUser.SelectedValue);
-            if (obj.wsSaveDashBoard(ds))
+            if (objwsDashBoard.wsSaveDashBoard(ds))
             {
                 DialogResult = DialogResult.OK;
                 Close();
