@@ -449,7 +449,7 @@ namespace Dashboard
         {
                string CtrName = ((Control)sender).Name;
                 Int64 Index = SwilConvert.ToInt64(SystemClass.General.GetNumber(CtrName));
-                var tID = SwilConvert.ToInt64(SystemClass.General.GetNumber(CtrName)) + 1;
+                var tID = Index + 1;
                 DataRow[] drAstep = this.dsChartDef.Tables[0].Select("ValueSeq =" + tID + "And ChSeriesID=1");
                 if (drAstep.Length > 0)
                 {
@@ -486,7 +486,7 @@ namespace Dashboard
             {
                 Index--;
                 Int64 SIndex = SwilConvert.ToInt64(SystemClass.General.GetNumber(CtrName));
-                var tStepID = SwilConvert.ToInt64(SystemClass.General.GetNumber(CtrName)) + 1;
+                var tStepID = SIndex + 1;
                 DataRow[] drAstep = this.dsChartDef.Tables[0].Select("ValueSeq =" + tStepID + "And ChSeriesID=1");
                 if (drAstep.Length > 0)
                 {
@@ -617,13 +617,13 @@ namespace Dashboard
                 CurDataValue = GeneralClass.SwilConvert.ToString(drCurrent["EntryDate"]);
                 if (GeneralClass.SwilConvert.ToString(drCurrent["EntryDate"]) == "1st Half")
                 {
-                    FromDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/" + GeneralClass.SwilConvert.ToString(4) + "/01");
-                    ToDate = SystemClass.General.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/" + GeneralClass.SwilConvert.ToString(9) + "/01"));
+                    FromDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/4/01");
+                    ToDate = SystemClass.General.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/9/01"));
                 }
                 else
                 {
-                    FromDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/" + GeneralClass.SwilConvert.ToString(10) + "/01");
-                    ToDate = SystemClass.General.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear) + "/" + GeneralClass.SwilConvert.ToString(3) + "/01"));
+                    FromDate = GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear - 1) + "/10/01");
+                    ToDate = SystemClass.General.LastDayofMonth(GeneralClass.SwilConvert.ToDateTime(GeneralClass.SwilConvert.ToString(CurDataYear) + "/3/01"));
                 }
             }
 
@@ -756,7 +756,7 @@ namespace Dashboard
                     Grid.DoubleClick -= new System.EventHandler(this.Grid_DoubleClick);
                     Grid.DoubleClick += new System.EventHandler(this.Grid_DoubleClick);
                     IsOnClick = false;
-                    AddDataToChart(IsOnClick, i, (Control)Labels[i], ChartType);
+                    AddDataToChart(IsOnClick, i, Labels[i], ChartType);
                 }
                 else
                 {
@@ -884,7 +884,7 @@ namespace Dashboard
         {
             if (Grid.Cols.Contains("StepID"))
             {
-                (Grid.Cols["StepID"]).Visible = false;
+                Grid.Cols["StepID"].Visible = false;
             }
             SetRowColorOfGrid(dr, Grid);
             SetUserDefGridColor(dr[0], Grid);
@@ -917,8 +917,7 @@ namespace Dashboard
         void Grid_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)
         {
             SwilFlexGrid SFGrid = (SwilFlexGrid)sender;
-            DataSet dsgrid = new DataSet();
-            dsgrid = (DataSet)SFGrid.DataSource;
+            DataSet dsgrid = (DataSet)SFGrid.DataSource;
             e.Style.BackColor = System.Drawing.Color.White;
 
             if (e.Row > 0)
@@ -926,8 +925,8 @@ namespace Dashboard
                 string[] CellExp = SwilConvert.ToString(SFGrid.GetUserData(0, 0)).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int j = 0; j < CellExp.Length; j++)
                 {
-                    SetColorOfCell(CellExp[j], (SwilFlexGrid)sender, dsgrid, e);
-                    SetColorOfRow(CellExp[j], (SwilFlexGrid)sender, dsgrid, e);
+                    SetColorOfCell(CellExp[j], SFGrid, dsgrid, e);
+                    SetColorOfRow(CellExp[j], SFGrid, dsgrid, e);
                 }
             }
             else
@@ -964,7 +963,7 @@ namespace Dashboard
             i = 0;
             while (Expression.Trim().Length > 0)
             {
-                ColorName = ColorName = Expression.Substring(Expression.IndexOf("!") + 1, Expression.IndexOf(":") - 2); //color name between !Green:  
+                ColorName = Expression.Substring(Expression.IndexOf("!") + 1, Expression.IndexOf(":") - 2); //color name between !Green:  
                 Expression = Expression.Substring(Expression.IndexOf(":"));
                 if (Expression.Contains("!"))
                 {
@@ -990,11 +989,11 @@ namespace Dashboard
         {
             string colName = ColorExp[n, p].ToUpper(); // eg (TotalPerDay<50    colname -Total
             object colValue = ColorExp[n, p + 2]; // eg (TotalPerDay<50  colvalue -50
-            string colType = dsgrid.Tables[0].Columns[colName].DataType.FullName.ToString(); // Total column datatype
+            string colType = dsgrid.Tables[0].Columns[colName].DataType.FullName; // Total column datatype
 
-            if (dgGrid.Cols[e.Col].Name == SwilConvert.ToString(ColorExp[n, p + 3].Trim()))
+            if (dgGrid.Cols[e.Col].Name == ColorExp[n, p + 3].Trim())
             {
-                object DataValue = (dgGrid)[e.Row, colName];
+                object DataValue = dgGrid[e.Row, colName];
                 string Condition = ColorExp[n, p + 1].Trim();
                 switch (Condition)
                 {
@@ -1162,7 +1161,7 @@ namespace Dashboard
             i = 0;
             while (Expression.Length > 0)
             {
-                ColorName = ColorName = Expression.Substring(Expression.IndexOf("!") + 1, Expression.IndexOf(":") - 2); //color name between !Green:  
+                ColorName = Expression.Substring(Expression.IndexOf("!") + 1, Expression.IndexOf(":") - 2); //color name between !Green:  
                 Expression = Expression.Substring(Expression.IndexOf(":"));
                 if (Expression.Contains("!"))
                 {
@@ -1215,7 +1214,7 @@ namespace Dashboard
         {
             string colName = ColorExp[n, p].ToUpper(); // eg (TotalPerDay<50    colname -Total
             object colValue = ColorExp[n, p + 2]; // eg (TotalPerDay<50  colvalue -50
-            string colType = dsgrid.Tables[0].Columns[colName].DataType.FullName.ToString(); // Total column datatype
+            string colType = dsgrid.Tables[0].Columns[colName].DataType.FullName; // Total column datatype
             string Condition = ColorExp[n, p + 1].Trim();
             switch (Condition)
             {
@@ -1428,11 +1427,11 @@ namespace Dashboard
                             }
                             if (dr.Table.Columns.Contains(GeneralClass.SwilConvert.ToString(drtemp["ChSeriesLabel"])))
                             {
-                                s.Label = SwilConvert.ToString(string.Format("{0}", SetLegendLabelsWordWrap(SwilConvert.ToString(dr[SwilConvert.ToString(drtemp["ChSeriesLabel"])]))));
+                                s.Label = SetLegendLabelsWordWrap(SwilConvert.ToString(dr[SwilConvert.ToString(drtemp["ChSeriesLabel"])]));
                             }
                             else if (dr.Table.Columns.Contains(GeneralClass.SwilConvert.ToString(drtemp["ChSeriesXDataField"])))
                             {
-                                s.Label = SwilConvert.ToString(string.Format("{0}", SetLegendLabelsWordWrap(SwilConvert.ToString(dr[SwilConvert.ToString(drtemp["ChSeriesXDataField"])]))));
+                                s.Label = SetLegendLabelsWordWrap(SwilConvert.ToString(dr[SwilConvert.ToString(drtemp["ChSeriesXDataField"])]));
                             }
                             else
                                 s.Label = "";
@@ -1512,8 +1511,8 @@ namespace Dashboard
                     {
                         if (Amounts.Length > 0)
                         {
-                            string XDataValue = SwilConvert.ToString(drtemp["chSeriesYDataField"]) + " " + Amounts;
-                            a.AxisY.Text = XDataValue;
+                            string YDataValue = SwilConvert.ToString(drtemp["chSeriesYDataField"]) + " " + Amounts;
+                            a.AxisY.Text = YDataValue;
                         }
                     }
 
@@ -1693,7 +1692,7 @@ namespace Dashboard
             }
 
             group.Use3D = threed;
-            c1Chart1.ChartArea.PlotArea.View3D.Depth = 15; c1Chart1.ChartArea.PlotArea.View3D.Elevation = 15; c1Chart1.ChartArea.PlotArea.View3D.Depth = 15;
+            c1Chart1.ChartArea.PlotArea.View3D.Depth = 15; c1Chart1.ChartArea.PlotArea.View3D.Elevation = 15;
             group.Stacked = stacked;
             c1Chart1.ToolTip.Enabled = true;
 
@@ -1836,7 +1835,7 @@ namespace Dashboard
                 Chart = Charts[CtrlID];
                 drSeries = dsChartDef.Tables[0].Select("ChartID=" + (CtrlID + 1), "ChSeriesID");
                 dsChart = new DataSet();
-                DataTable dt = ((DataTable)this.Chart.DataSource);
+                DataTable dt = (DataTable)this.Chart.DataSource;
                 dsChart.Tables.Add(dt.Copy());
                 SetTypeOfChart(e.ClickedItem.Text, Charts[CtrlID], drSeries, dsChart);
             }
