@@ -107,7 +107,6 @@ namespace Dashboard
             this.rbtnPrint.Visible = false;
             this.rbtnDraft.Visible = false;
             this.rbtnDelete.Visible = true;
-            this.rbtnDraft.Visible = false;
             this.rbtnCancel.Visible = false;
             this.rbtnCancelChanges.Visible = false;
             dsDashBoardDef = objwsDashBoard.wsGetDashBoard(0);
@@ -132,7 +131,6 @@ namespace Dashboard
             this.rbtnPrint.Visible = false;
             this.rbtnDraft.Visible = false;
             this.rbtnDelete.Visible = true;
-            this.rbtnDraft.Visible = false;
             this.rbtnCancel.Visible = false;
             this.rbtnCancelChanges.Visible = false;
         }
@@ -203,7 +201,7 @@ namespace Dashboard
             for (int i = 0; i < 5; i++)
             {
                 long ButtonSrNo = i + 1;
-                System.Data.DataRow[] drBtn = dsDashBoardDef.Tables[2].Select("BtnSrNo=" + ButtonSrNo+"");
+                System.Data.DataRow[] drBtn = dsDashBoardDef.Tables[2].Select("BtnSrNo=" + ButtonSrNo);
                 if (drBtn.Length > 0)
                 {
                     if(ArrTxt[i].Text.Length>0)
@@ -227,16 +225,15 @@ namespace Dashboard
        
         private void FillDataInControl()
         {
-            DataRow dr;
-            dr = dsDashBoardDef.Tables[0].Rows[0]; 
+            DataRow dr = dsDashBoardDef.Tables[0].Rows[0];
             cboDashBoard.SelectedValue = GeneralClass.SwilConvert.ToInt64(dr["PKDashBoardID"]);
             chkIsSelected.Checked= GeneralClass.SwilConvert.ToBoolean(dr["IsSelected"]);
             cboUser.SelectedValue = GeneralClass.SwilConvert.ToInt64(dr["FKuserID"]);
             TextBox[] ArrTxt = { txtBtn1, txtbtn2, txtBtn3, txtbtn4, txtbtn5 };
             for (int i = 0; i <5; i++)
             {
-                long ButtonSrNo = ( i + 1);
-                System.Data.DataRow[] drBtn = dsDashBoardDef.Tables[2].Select("BtnSrNo=" + ButtonSrNo+"");
+                long ButtonSrNo = i + 1;
+                System.Data.DataRow[] drBtn = dsDashBoardDef.Tables[2].Select("BtnSrNo=" + ButtonSrNo);
                 if (drBtn.Length > 0)
                     ArrTxt[i].Text = GeneralClass.SwilConvert.ToString(drBtn[0]["Caption"]);
                 else
